@@ -73,4 +73,46 @@ namespace SteamSDK
         Disconnected = 10,     // user disconnected
         HistoricalChat = 11,   // a chat message from user's past history or offline message
     }
+
+    /// <summary>
+    /// The outcome of an asynchronous request
+    /// </summary>
+    public enum Result
+    {
+        OK = 1,
+        Fail = 2,
+        NoConnection = 3,
+        AccessDenied = 15,
+        Timeout = 16,
+    }
+
+    /// <summary>
+    /// Why a connection to another player has failed
+    /// </summary>
+    public enum P2PSessionErrorEnum
+    {
+        None = 0,
+        NotRunningApp = 1,
+        NoRightsToApp = 2,
+        DestinationNotLoggedIn = 3,
+        Timeout = 4,
+    }
+
+    /// <summary>
+    /// The response to a Lobby entry request
+    /// </summary>
+    public enum LobbyEnterResponseEnum
+    {
+        Success = 1,
+        DoesntExist = 2,
+        NotAllowed = 3,
+        Full = 4,
+        Error = 5,
+        Banned = 6,
+        Limited = 7,
+        ClanDisabled = 8,
+        CommunityBan = 9,
+        MemberBlockedYou = 10,
+        YouBlockedMember = 11,
+    }
 }

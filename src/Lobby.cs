@@ -1,0 +1,10 @@
+namespace SteamSDK
+{
+    /// <summary>
+    /// A lobby, known by its 64-bit ID
+    /// </summary>
+    public struct Lobby
+    {
+        public ulong LobbyId;
+    };
+}
